@@ -14,11 +14,7 @@ namespace GalbeLor.KVKK.Model.ViewModel
         public int BelgeTip { get; set; }
         public string Baslik { get; set; }
         public string Icerik { get; set; }
-        /// <summary>
-        /// Non-nullable here although SozlesmeTanim.DuzenlemeTarihi is nullable, so a null row
-        /// cannot be read into this shape.
-        /// </summary>
-        public DateTime DuzenlemeTarihi { get; set; }
+        public DateTime? DuzenlemeTarihi { get; set; }
         public string DuzenlemeNo { get; set; }
         public DateTime YayinTarihi { get; set; }
         public bool YayinlandiMi { get; set; }

@@ -1,0 +1,6 @@
+namespace Alpata.Model.General
+{
+    public class ModelLangBase : ModelBase
+    {
+    }
+}
