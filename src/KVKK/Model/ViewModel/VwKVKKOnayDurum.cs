@@ -3,13 +3,13 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace GalbeLor.KVKK.Model.ViewModel
 {
+    /// <summary>
+    /// Read-only shape of the VwKVKKOnayDurum view; Durum carries a KvkkOnayDurumTip value and
+    /// DurumSonuc its display text.
+    /// </summary>
     [Table("VwKVKKOnayDurum")]
     public class VwKVKKOnayDurum : ModelLangBase
     {
-        /// <summary>
-        /// Read-only shape of the VwKVKKOnayDurum view; Durum carries a KvkkOnayDurumTip value and
-        /// DurumSonuc its display text.
-        /// </summary>
         public long KullaniciId { get; set; }
         public string Ad { get; set; }
         public string Soyad { get; set; }
